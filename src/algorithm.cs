@@ -1,0 +1,310 @@
+using System;
+using System.Collections;
+using System.Text;
+using CompoundGearCalculator.Properties;
+
+
+namespace CompoundGearCalculator
+{
+    ///////////////////////////////////////////////////////////////////////////////////////////////
+    // ALGORITHM
+    ///////////////////////////////////////////////////////////////////////////////////////////////
+
+
+    /// <summary>
+    /// Collection of methods common to all calculations
+    /// </summary>
+    public static class Algorithm
+    {
+        /// <summary>
+        /// Common method for solving all compound gear ratio calculations
+        /// </summary>
+        /// <param name="transmissionRatio">The required ratio, a figure of &gt;= 1.0 means the input wheels are bigger than the outpout wheels.
+        /// The value can be any +ve decimal  &gt;= 0.01</param>
+        /// <param name="reverseSense">If true then the output rotates in the opposite direction to the input</param>
+        /// <param name="maxTRError">Positive maximum acceptable error in the transmission ratio passed in. 
+        /// Results returned may have a ratio from transRatio - maxTRError to transRatio + maxTRError.</param>
+        /// <param name="minTeeth">The minimum size wheel allowed in the train. Must be &gt;= 12</param>
+        /// <param name="maxTeeth">The largest wheel allowed in the train. Must be greater than minTeeth.</param>
+        /// <param name="gearType">Type of geometric arrangement of gears</param>
+        /// <param name="gearSet">The set of available gear sizes</param>
+        /// <param name="resultInfo">A report on the compound gear ratio train that has bee found that best approximates the desired ratio</param>
+        /// <param name="numSolutions">The number of solutions found</param>
+        /// <param name="idlerRequired">True if an idler gear is needed to obtain the desired sense of rotation</param>
+        public static ResultSet Solve2Stage(
+            double transmissionRatio,
+            bool reverseSense,
+            double maxTRError,
+            int minTeeth,
+            int maxTeeth,
+            GearArrangement gearType,
+            GearSet gearSet,
+            out string resultInfo,
+            out int numSolutions, out bool idlerRequired)
+        {
+            idlerRequired = false;
+            numSolutions = 0;
+
+            if (transmissionRatio == 0.0)
+            {
+                throw new Exception("Input transmission ration = 0.0 is not sensible. Doh!");
+            }
+
+            int maxSolutions = 5000;
+            // TryParse sets maxSolutions to 0 when the setting does not parse, which replaces the
+            // 5000 given above.
+            int.TryParse(Settings.Default.MaximumSolutions.ToString(), out maxSolutions);
+
+            ArrayList SimpleSolutionsQuality = new ArrayList();
+            ArrayList SimpleSolutionsDrivenTeeth = new ArrayList();
+            ArrayList SimpleSolutionsDrivingTeeth = new ArrayList();
+            ArrayList SimpleSolutionsStage1 = new ArrayList();
+            ArrayList ResultANDError = new ArrayList();
+            ArrayList ResultANDGearRatio = new ArrayList();
+
+            // The sign is dropped here; direction comes only from reverseSense.
+            transmissionRatio = Math.Abs(transmissionRatio);
+
+            // Generate allowed error in transmissionRatio
+            double minRatioBorder = transmissionRatio - maxTRError;
+            double maxRatioBorder = transmissionRatio + maxTRError;
+
+            // compensate for special case for epicyclic B whose ratio is the reverse to compound and epicyclic A
+            double temp;
+            // Arrangement B works on the inverse ratio, so the bounds are inverted and swapped.
+            // For example, 4 ± 0.1 becomes 0.25 with bounds 1/4.1 to 1/3.9.
+            if (gearType == GearArrangement.EpicyclicB)
+            {
+                transmissionRatio = 1.0 / transmissionRatio;
+                temp = minRatioBorder;
+                minRatioBorder = 1.0 / maxRatioBorder;
+                maxRatioBorder = 1.0 / temp;                
+            }
+
+            // Adapt to gear type
+            double targetRatio, maxRatio, minRatio;
+            bool inputWheelsBiggerThanOutput;
+            switch (gearType)
+            {
+                case GearArrangement.SimpleCompound:
+                    idlerRequired = reverseSense;
+                    targetRatio = transmissionRatio;
+                    minRatio = minRatioBorder;
+                    maxRatio = maxRatioBorder;
+                    break;
+
+
+                case GearArrangement.EpicyclicA:
+                case GearArrangement.EpicyclicB:
+                    // For epicyclic trains a reversed output is modelled as a negative ratio.
+                    transmissionRatio = transmissionRatio * (reverseSense ? -1.0 : 1.0);
+                    minRatioBorder = minRatioBorder * (reverseSense ? -1.0 : 1.0);
+                    maxRatioBorder = maxRatioBorder * (reverseSense ? -1.0 : 1.0);
+
+                    // A ratio of exactly 1 would need a wheel ratio of 0.
+                    if (transmissionRatio == 1.0)
+                    {
+                        throw new Exception("Invalid ratio (1.0) for selected epicyclic gear arrangement");
+                    }
+
+                    // The wheel ratio is the distance of the ratio from 1. For example, 3 gives a
+                    // wheel ratio of 2 and needs an idler, 0.25 gives 0.75, and a reversed 2 (that
+                    // is, -2) gives 3.
+                    idlerRequired = transmissionRatio > 1;
+                    if (idlerRequired)
+                    {
+                        targetRatio = transmissionRatio - 1.0;
+                        minRatio = Math.Max(2 * Double.MinValue + 1, minRatioBorder - 1.0);
+                        maxRatio = maxRatioBorder - 1.0;
+                    }
+                    else
+                    {
+                        targetRatio = 1.0 - transmissionRatio;
+                        minRatio = Math.Max(2 * Double.MinValue + 1, 1.0 - minRatioBorder);
+                        maxRatio = 1.0 - maxRatioBorder;
+                    }
+                    break;
+
+                default:
+                    throw new Exception("Unknown gear arragement type: " + gearType.ToString());
+            }
+
+            // The search below assumes a wheel ratio of at least 1. Smaller targets are inverted,
+            // and their bounds are inverted and swapped; for example, 0.75 becomes 1.333.
+            inputWheelsBiggerThanOutput = targetRatio < 1.0;
+
+            // if wheel ratio (not transrmission ratio) < 1, then swap minRatio and maxRatio
+            // and take their inverse back to wheel ratio
+            if (inputWheelsBiggerThanOutput)
+            {           
+                targetRatio = 1.0 / targetRatio;
+                double maxWheelRatio = 1.0 / maxRatio;
+                minRatio = 1.0 / minRatio;
+
+                if (maxWheelRatio < minRatio)
+                {
+                    maxRatio = minRatio;
+                    minRatio = maxWheelRatio;
+                }
+                else
+                {
+                    maxRatio = maxWheelRatio;
+                }
+            }
+
+
+            // Because i <= j and the product l*m cannot exceed maxTeeth squared, i*i*maxRatio must
+            // stay within maxTeeth squared, which caps i at maxTeeth/sqrt(maxRatio).
+            for (int i = minTeeth; i <= (int)(maxTeeth / Math.Sqrt(maxRatio)); i++)
+            {
+                if (gearSet.Contains(i))
+                {
+                    for (int j = i; j <= Math.Min(maxTeeth, (int)(maxTeeth * maxTeeth / maxRatio / i)); j++)
+                    {
+                        if (gearSet.Contains(j))
+                        {
+                            int maxValue = (int)(i * j * maxRatio);
+                            // k runs over every integer product l*m whose ratio to i*j falls
+                            // inside the bounds. The floor plus 1 keeps k strictly above
+                            // i*j*minRatio.
+                            int minValue = 1 + (int)(i * j * minRatio);
+                            if (maxValue >= minValue)
+                            {
+                                for (int k = minValue; k <= maxValue; k++)
+                                {
+                                    // Starting l at the ceiling of minValue/maxTeeth keeps the
+                                    // partner k/l near maxTeeth or below. Stopping l at
+                                    // sqrt(maxValue) keeps l <= m, so each factor pair is tried
+                                    // once.
+                                    for (int l = Math.Max(minTeeth, (minValue + maxTeeth - 1) / maxTeeth); l <= Math.Sqrt(maxValue); l++)
+                                    {
+                                        // The cap is checked only here, so the outer loops still
+                                        // run to the end after the limit is reached.
+                                        if (gearSet.Contains(l) && ResultANDGearRatio.Count < maxSolutions)
+                                        {                                       
+                                            int remainder;
+                                            Math.DivRem(k, l, out remainder);
+                                            if (remainder == 0)
+                                            {
+                                                int m = k / l;
+                                                if (gearSet.Contains(m))
+                                                {
+                                                    // The ratio is rechecked exactly, because the
+                                                    // integer bounds on k are truncated.
+                                                    double GearRatio = ((double)(k) / (double)(i * j));
+
+                                                    if (GearRatio <= maxRatio && GearRatio >= minRatio)
+                                                    {
+                                                        // The two pairs are stored in whichever order makes
+                                                        // stage1/driven x quality/driving come out in the
+                                                        // output sense.
+                                                        if ((inputWheelsBiggerThanOutput && gearType != GearArrangement.EpicyclicB) || (gearType == GearArrangement.EpicyclicB && !inputWheelsBiggerThanOutput))
+                                                        {
+                                                            SimpleSolutionsDrivenTeeth.Add(l);
+                                                            SimpleSolutionsDrivingTeeth.Add(m);
+                                                            SimpleSolutionsStage1.Add(i);
+                                                            SimpleSolutionsQuality.Add(j);
+                                                        }
+                                                        else
+                                                        {
+                                                            SimpleSolutionsDrivenTeeth.Add(i);
+                                                            SimpleSolutionsDrivingTeeth.Add(j);
+                                                            SimpleSolutionsStage1.Add(l);
+                                                            SimpleSolutionsQuality.Add(m);
+                                                        }
+
+                                                        // For example, 30/60 x 20/40 gives 0.25.
+                                                        double outputGearRatio = (Convert.ToDouble(SimpleSolutionsStage1[SimpleSolutionsStage1.Count - 1]) / Convert.ToDouble(SimpleSolutionsDrivenTeeth[SimpleSolutionsDrivenTeeth.Count - 1]) * Convert.ToDouble(SimpleSolutionsQuality[SimpleSolutionsQuality.Count - 1]) / Convert.ToDouble(SimpleSolutionsDrivingTeeth[SimpleSolutionsDrivingTeeth.Count - 1]));
+
+
+                                                        double TrialRatio = outputGearRatio;
+                                                        switch (gearType)
+                                                        {
+
+                                                            case GearArrangement.EpicyclicA:
+                                                                if (idlerRequired)
+                                                                {
+                                                                    // For arrangement A the train ratio is 1 plus the
+                                                                    // wheel ratio with an idler, and 1 minus it without
+                                                                    // one.
+                                                                    TrialRatio = 1.0 + outputGearRatio;
+                                                                }
+                                                                else
+                                                                {
+                                                                    TrialRatio = 1.0 - outputGearRatio;
+                                                                }
+                                                                break;
+
+                                                            case GearArrangement.EpicyclicB:
+                                                                if (idlerRequired)
+                                                                {
+                                                                    // Arrangement B uses the inverted form of the same
+                                                                    // relation, matching the earlier inversion of its
+                                                                    // target.
+                                                                    TrialRatio = 1.0 / (1.0 + 1.0 / outputGearRatio);
+                                                                }
+                                                                else
+                                                                {
+                                                                    TrialRatio = 1.0 / (1.0 - 1.0 / outputGearRatio);
+                                                                }
+                                                                break;
+
+                                                            case GearArrangement.SimpleCompound:
+                                                                break;
+                                                        }
+
+                                                        ResultANDGearRatio.Add(TrialRatio);
+                                                        if (gearType != GearArrangement.EpicyclicB)
+                                                        {
+                                                            ResultANDError.Add(Math.Abs(TrialRatio - transmissionRatio));
+                                                        }
+                                                        else
+                                                        {
+                                                            // transmissionRatio was inverted for B above, so its
+                                                            // reciprocal restores the requested signed ratio.
+                                                            ResultANDError.Add(Math.Abs(TrialRatio - 1.0 / transmissionRatio));
+                                                        }
+                                                    }
+                                                }
+                                            }
+                                        }
+                                    }
+                                }
+                            }
+                        }
+                    }
+                }
+            }
+
+            numSolutions = ResultANDGearRatio.Count;
+
+            StringBuilder resultString = new StringBuilder(numSolutions.ToString() + " solutions found\r\n");
+            // An equal count means the cap stopped the search.
+            if (numSolutions == maxSolutions)
+                resultString.Append(" ###### stopped finding solutions because program limit reached. A better solution may have been missed");
+
+            if (idlerRequired)
+            {
+                resultString.Append("*** An idler gear is required ***\r\n");
+            }
+
+            for (int t = 0; t < numSolutions; t++)
+                resultString.Append("Ratio=" + ResultANDGearRatio[t].ToString() + " (err=" + ((double)ResultANDError[t] * 100.0 / transmissionRatio).ToString() + "%) " + SimpleSolutionsStage1[t].ToString() + "/" + SimpleSolutionsDrivenTeeth[t].ToString() + " x " + SimpleSolutionsQuality[t].ToString() + "/" + SimpleSolutionsDrivingTeeth[t].ToString() + "\r\n");
+
+            resultInfo = resultString.ToString();
+
+            // All the lists are parallel: index t in each one describes the same solution.
+            return new ResultSet(
+                SimpleSolutionsDrivenTeeth,
+                SimpleSolutionsStage1,
+                SimpleSolutionsDrivingTeeth,
+                SimpleSolutionsQuality, 
+                idlerRequired,
+                ResultANDGearRatio,
+                reverseSense,
+                ResultANDError);
+
+
+        } // End of 2 stage
+    }
+}
