@@ -1,0 +1,106 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace CompoundGearCalculator.Tests
+{
+    /// <summary>
+    /// Reaches the forms' own controls and handlers, and answers the modal windows a job opens.
+    /// </summary>
+    static class Ui
+    {
+        const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+
+        /// <summary>
+        /// Under the test host Application.StartupPath is the host's folder, so the presets are put there for the run.
+        /// </summary>
+        static Ui()
+        {
+            string target = Path.Combine(Application.StartupPath, "PeriodData.xml");
+            if (!File.Exists(target))
+            {
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PeriodData.xml"), target);
+                AppDomain.CurrentDomain.ProcessExit += delegate { File.Delete(target); };
+            }
+        }
+
+        public static frmMain NewMain()
+        {
+            var main = new frmMain();
+            main.Show();
+            return main;
+        }
+
+        public static T Get<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, Any).GetValue(o);
+        }
+
+        public static object Call(object o, string name, params object[] args)
+        {
+            return o.GetType().GetMethod(name, Any).Invoke(o, args);
+        }
+
+        public static void Click(object o, string button)
+        {
+            Get<Button>(o, button).PerformClick();
+        }
+
+        public static string Text(object o, string control)
+        {
+            return Get<Control>(o, control).Text;
+        }
+
+        /// <summary>
+        /// Clicks the button with that text in a window, or closes the window if it has none.
+        /// </summary>
+        public static void Press(Form f, string text)
+        {
+            var button = All(f).OfType<Button>().FirstOrDefault(b => b.Text == text);
+            if (button != null) button.PerformClick(); else f.Close();
+        }
+
+        static IEnumerable<Control> All(Control c)
+        {
+            return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+        }
+
+        /// <summary>
+        /// Runs a job while a timer hands each modal window it opens to answer (a message box with its
+        /// text, any other window with null); a message box left unanswered gets OK. Returns the messages.
+        /// </summary>
+        public static List<string> Run(Action job, Action<Form, string> answer = null)
+        {
+            var messages = new List<string>();
+            var seen = new HashSet<Form>();
+            var textField = typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic).GetField("msgbox_text", Any);
+            using (var timer = new Timer { Interval = 20 })
+            {
+                timer.Tick += delegate
+                {
+                    seen.RemoveWhere(f => !f.Visible);
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                    {
+                        if (!f.Visible || !f.Modal || !seen.Add(f)) continue;
+                        string text = textField.DeclaringType.IsInstanceOfType(f) ? (string)textField.GetValue(f) : null;
+                        if (text != null) messages.Add(text);
+                        f.BeginInvoke((Action)delegate
+                        {
+                            if (answer != null) answer(f, text);
+                            if (text != null && f.Visible) Press(f, "OK");
+                        });
+                    }
+                };
+                timer.Start();
+                job();
+            }
+            return messages;
+        }
+    }
+}
