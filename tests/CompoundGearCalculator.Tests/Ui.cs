@@ -39,7 +39,9 @@ namespace CompoundGearCalculator.Tests
 
         public static T Get<T>(object o, string name)
         {
-            return (T)o.GetType().GetField(name, Any).GetValue(o);
+            var type = o.GetType();
+            while (type.GetField(name, Any) == null) type = type.BaseType;
+            return (T)type.GetField(name, Any).GetValue(o);
         }
 
         public static object Call(object o, string name, params object[] args)
@@ -66,6 +68,15 @@ namespace CompoundGearCalculator.Tests
             if (button != null) button.PerformClick(); else f.Close();
         }
 
+        /// <summary>
+        /// Answers Mono's open file dialog of a save dialog with a file name, as a person types it and clicks Save.
+        /// </summary>
+        public static void SaveAs(FileDialog dialog, string path)
+        {
+            Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
+            Get<Button>(dialog, "openSaveButton").PerformClick();
+        }
+
         static IEnumerable<Control> All(Control c)
         {
             return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
@@ -79,6 +90,7 @@ namespace CompoundGearCalculator.Tests
         {
             var messages = new List<string>();
             var seen = new HashSet<Form>();
+            Exception failure = null;
             var textField = typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic).GetField("msgbox_text", Any);
             using (var timer = new Timer { Interval = 20 })
             {
@@ -92,14 +104,17 @@ namespace CompoundGearCalculator.Tests
                         if (text != null) messages.Add(text);
                         f.BeginInvoke((Action)delegate
                         {
-                            if (answer != null) answer(f, text);
-                            if (text != null && f.Visible) Press(f, "OK");
+                            // After a failed answer every window is closed, so that the job ends and the failure shows.
+                            try { if (answer != null && failure == null) answer(f, text); }
+                            catch (Exception e) { failure = e; }
+                            if ((text != null || failure != null) && f.Visible) Press(f, "OK");
                         });
                     }
                 };
                 timer.Start();
                 job();
             }
+            if (failure != null) throw new Xunit.Sdk.XunitException("A window's answer failed: " + failure);
             return messages;
         }
     }
