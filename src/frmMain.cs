@@ -647,7 +647,7 @@ namespace CompoundGearCalculator
 										fa.SetPickMode(i,key.ToString(),FilterType.Pair1);
 										if (fa.AutoPickIf1Row())
 										{
-											sb.Append("Only one possible 2nd gear pair " + theResult.Pair2 + " for " + periods.Periods[i].Name + "\r\n");
+											sb.Append("Only one possible 2nd gear pair " + fa.PickedResultRow.Pair2 + " for " + periods.Periods[i].Name + "\r\n");
 										}
 										else
 										{
