@@ -133,8 +133,8 @@ namespace CompoundGearCalculator.Tests
             string file = Path.Combine(Path.GetTempPath(), "cgc-analyser-" + Guid.NewGuid() + ".csv");
             Ui.Run(() => Ui.Click(main, "btnOpenAnalyser"), (window, text) =>
             {
-                if (window == analyser) Ui.Click(analyser, "btnSave");
-                else { Ui.SaveAs(Ui.Get<SaveFileDialog>(analyser, "dlgSave"), file); analyser.BeginInvoke((Action)analyser.Close); }
+                if (window != analyser) Ui.SaveAs(Ui.Get<SaveFileDialog>(analyser, "dlgSave"), file);
+                else { Ui.Click(analyser, "btnSave"); analyser.Close(); }
             });
             string[] lines = File.ReadAllLines(file);
             File.Delete(file);

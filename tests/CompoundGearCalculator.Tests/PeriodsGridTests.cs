@@ -106,8 +106,8 @@ namespace CompoundGearCalculator.Tests
             grid.Rows.Add("Venus", "224.701d");
             Ui.Run(() => Ui.Click(main, "btnDefinePeriods"), (window, text) =>
             {
-                if (window == periods) Ui.Click(periods, "btnSave");
-                else { Ui.SaveAs(Ui.Get<SaveFileDialog>(periods, "dlgSave"), file); periods.BeginInvoke((Action)periods.Close); }
+                if (window != periods) Ui.SaveAs(Ui.Get<SaveFileDialog>(periods, "dlgSave"), file);
+                else { Ui.Click(periods, "btnSave"); periods.Close(); }
             });
             string[] lines = File.ReadAllLines(file);
             File.Delete(file);
