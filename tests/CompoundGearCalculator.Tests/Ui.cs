@@ -85,18 +85,26 @@ namespace CompoundGearCalculator.Tests
         /// <summary>
         /// Runs a job while a timer hands each modal window it opens to answer (a message box with its
         /// text, any other window with null); a message box left unanswered gets OK. Returns the messages.
+        /// A failed answer, or a job still waiting after 20 seconds, fails the test.
         /// </summary>
         public static List<string> Run(Action job, Action<Form, string> answer = null)
         {
             var messages = new List<string>();
             var seen = new HashSet<Form>();
             Exception failure = null;
+            var watch = System.Diagnostics.Stopwatch.StartNew();
             var textField = typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic).GetField("msgbox_text", Any);
             using (var timer = new Timer { Interval = 20 })
             {
                 timer.Tick += delegate
                 {
                     seen.RemoveWhere(f => !f.Visible);
+                    if (failure == null && watch.Elapsed.TotalSeconds > 20)
+                    {
+                        // A window the answer left open would wait forever; it is closed as after a failure.
+                        failure = new TimeoutException("the job still waits on a window");
+                        seen.Clear();
+                    }
                     foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
                     {
                         if (!f.Visible || !f.Modal || !seen.Add(f)) continue;
