@@ -6,6 +6,7 @@ using Xunit;
 
 namespace CompoundGearCalculator.Tests
 {
+    [Collection("Forms")]
     public class AnalyserTests : IDisposable
     {
         readonly frmMain main = Ui.NewMain();

@@ -8,6 +8,7 @@ using Xunit;
 
 namespace CompoundGearCalculator.Tests
 {
+    [Collection("Forms")]
     public class OptionsAndHelpTests : IDisposable
     {
         readonly frmMain main;

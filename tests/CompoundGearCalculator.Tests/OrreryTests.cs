@@ -10,6 +10,7 @@ namespace CompoundGearCalculator.Tests
     /// Orrery runs with Lego gears from an input drive of 1 day: a target of 2 days (ratio 0.5) has
     /// the trains 8/8 x 8/16, 8/16 x 16/16 and 8/16 x 24/24; one of 4 days (ratio 0.25) only 8/16 x 8/16.
     /// </summary>
+    [Collection("Forms")]
     public class OrreryTests : IDisposable
     {
         readonly frmMain main = Ui.NewMain();

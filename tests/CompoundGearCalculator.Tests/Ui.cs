@@ -11,24 +11,35 @@ using Xunit;
 namespace CompoundGearCalculator.Tests
 {
     /// <summary>
+    /// Under the test host Application.StartupPath is the host's folder, so the presets are put there
+    /// while the tests that start the main window run.
+    /// </summary>
+    public sealed class PresetsInStartupPath : IDisposable
+    {
+        readonly string target = Path.Combine(Application.StartupPath, "PeriodData.xml");
+        readonly bool copied;
+
+        public PresetsInStartupPath()
+        {
+            copied = !File.Exists(target);
+            if (copied) File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PeriodData.xml"), target);
+        }
+
+        public void Dispose()
+        {
+            if (copied) File.Delete(target);
+        }
+    }
+
+    [CollectionDefinition("Forms")]
+    public class FormsCollection : ICollectionFixture<PresetsInStartupPath> { }
+
+    /// <summary>
     /// Reaches the forms' own controls and handlers, and answers the modal windows a job opens.
     /// </summary>
     static class Ui
     {
         const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
-
-        /// <summary>
-        /// Under the test host Application.StartupPath is the host's folder, so the presets are put there for the run.
-        /// </summary>
-        static Ui()
-        {
-            string target = Path.Combine(Application.StartupPath, "PeriodData.xml");
-            if (!File.Exists(target))
-            {
-                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PeriodData.xml"), target);
-                AppDomain.CurrentDomain.ProcessExit += delegate { File.Delete(target); };
-            }
-        }
 
         public static frmMain NewMain()
         {
