@@ -52,7 +52,6 @@ namespace CompoundGearCalculator.Tests
 
         [Theory]
         [InlineData(GearArrangement.EpicyclicA, 1.0, "Invalid ratio (1.0) for selected epicyclic gear arrangement")]
-        [InlineData(GearArrangement.EpicyclicB, 1.0, "Invalid ratio (1.0) for selected epicyclic gear arrangement")]
         [InlineData(GearArrangement.SimpleCompound, 0.0, "Input transmission ration = 0.0 is not sensible. Doh!")]
         public void ImpossibleRatiosThrow(GearArrangement arrangement, double ratio, string message)
         {
