@@ -24,6 +24,7 @@ namespace CompoundGearCalculator
         private void frmAppOptions_Load(object sender, EventArgs e)
         {
             grdSettings.SelectedObject = Settings.Default;
+            // The grid keeps showing the values it read before, so it reads them again.
             grdSettings.Refresh();
         }
 
