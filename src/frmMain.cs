@@ -636,8 +636,6 @@ namespace CompoundGearCalculator
 												}
 											}
 										}
-										// SumErrors is added to only in automatic mode. In manual
-										// mode it stays 0 for every key.
 										SumErrors = SumErrors + theResult.Error;
 										currSumResults[i]=theResult;
 										sb.Append("Automatically selected 2nd gear pair " + theResult.Pair2 + " for " + periods.Periods[i].Name + "\r\n");
@@ -660,6 +658,7 @@ namespace CompoundGearCalculator
 											MessageBox.Show("That cancels the calculation - quitting");
 											throw new BailOut();
 										}
+										SumErrors = SumErrors + fa.PickedResultRow.Error;
 										currSumResults[i] = fa.PickedResultRow;
 										sb.Append("You selected 2nd gear pair " + fa.PickedResultRow.Pair2 + " for " + periods.Periods[i].Name + "\r\n");
 									}

@@ -163,6 +163,20 @@ namespace CompoundGearCalculator.Tests
         }
 
         [Fact]
+        public void SharedFirstPairByHandKeepsTheCandidateWithTheSmallestError()
+        {
+            // Ratio 0.4545 within 20%: 8/8 x 8/16 and 8/16 x 16/16 give 0.5, 16/24 x 16/24 gives 0.4444.
+            Targets("2.2");
+            Ui.Get<TextBox>(main, "txtMaxErrPC").Text = "20";
+            Mode("radSharedGears", false);
+            Calculate();
+            Assert.Contains("Assuming the first pair of gears is 8/8:\r\nOnly one possible 2nd gear pair 8/16 for A\r\nYou selected 2nd gear pair 8/16 for A\r\n" +
+                "The best gear set found/selected so far has an absolute error of 0.0454545454545455", Log());
+            Assert.Contains("The best gear set found/selected so far has an absolute error of 0.0101010101010101", Log());
+            Assert.Equal("16/24 x 16/24", Result(0, "GearSpec"));
+        }
+
+        [Fact]
         public void SharedFirstPairStopsWhenTheQuestionIsCancelledOrNoPairIsCommon()
         {
             Targets("2", "4");
