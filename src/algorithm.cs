@@ -110,18 +110,19 @@ namespace CompoundGearCalculator
                     // The wheel ratio is the distance of the ratio from 1. For example, 3 gives a
                     // wheel ratio of 2 and needs an idler, 0.25 gives 0.75, and a reversed 2 (that
                     // is, -2) gives 3.
+                    // A tolerance that reaches past 1 is cut at the smallest wheel ratio the teeth allow.
                     idlerRequired = transmissionRatio > 1;
                     if (idlerRequired)
                     {
                         targetRatio = transmissionRatio - 1.0;
-                        minRatio = Math.Max(2 * Double.MinValue + 1, minRatioBorder - 1.0);
+                        minRatio = Math.Max((double)(minTeeth * minTeeth) / (maxTeeth * maxTeeth), minRatioBorder - 1.0);
                         maxRatio = maxRatioBorder - 1.0;
                     }
                     else
                     {
                         targetRatio = 1.0 - transmissionRatio;
-                        minRatio = Math.Max(2 * Double.MinValue + 1, 1.0 - minRatioBorder);
-                        maxRatio = 1.0 - maxRatioBorder;
+                        minRatio = 1.0 - minRatioBorder;
+                        maxRatio = Math.Max((double)(minTeeth * minTeeth) / (maxTeeth * maxTeeth), 1.0 - maxRatioBorder);
                     }
                     break;
 
@@ -174,9 +175,9 @@ namespace CompoundGearCalculator
                                 {
                                     // Starting l at the ceiling of minValue/maxTeeth keeps the
                                     // partner k/l near maxTeeth or below. Stopping l at
-                                    // sqrt(maxValue) keeps l <= m, so each factor pair is tried
+                                    // sqrt(k) keeps l <= m, so each factor pair is tried
                                     // once.
-                                    for (int l = Math.Max(minTeeth, (minValue + maxTeeth - 1) / maxTeeth); l <= Math.Sqrt(maxValue); l++)
+                                    for (int l = Math.Max(minTeeth, (minValue + maxTeeth - 1) / maxTeeth); l <= Math.Sqrt(k); l++)
                                     {
                                         // The cap is checked only here, so the outer loops still
                                         // run to the end after the limit is reached.
@@ -289,7 +290,7 @@ namespace CompoundGearCalculator
             }
 
             for (int t = 0; t < numSolutions; t++)
-                resultString.Append("Ratio=" + ResultANDGearRatio[t].ToString() + " (err=" + ((double)ResultANDError[t] * 100.0 / transmissionRatio).ToString() + "%) " + SimpleSolutionsStage1[t].ToString() + "/" + SimpleSolutionsDrivenTeeth[t].ToString() + " x " + SimpleSolutionsQuality[t].ToString() + "/" + SimpleSolutionsDrivingTeeth[t].ToString() + "\r\n");
+                resultString.Append("Ratio=" + ResultANDGearRatio[t].ToString() + " (err=" + ((double)ResultANDError[t] * 100.0 / Math.Abs(gearType == GearArrangement.EpicyclicB ? 1.0 / transmissionRatio : transmissionRatio)).ToString() + "%) " + SimpleSolutionsStage1[t].ToString() + "/" + SimpleSolutionsDrivenTeeth[t].ToString() + " x " + SimpleSolutionsQuality[t].ToString() + "/" + SimpleSolutionsDrivingTeeth[t].ToString() + "\r\n");
 
             resultInfo = resultString.ToString();
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Linq;
+using System.Text.RegularExpressions;
 using CompoundGearCalculator.Properties;
 using Xunit;
 
@@ -35,8 +36,12 @@ namespace CompoundGearCalculator.Tests
             Assert.Equal(idler, info.Contains("*** An idler gear is required ***"));
             Assert.Equal(reverse, results.ReverseSense);
             Assert.True(results.Length > 0);
+            AssertEachTrainOnce(results);
+            var lines = info.Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries).Where(l => l.StartsWith("Ratio=")).ToArray();
             for (int i = 0; i < results.Length; i++)
             {
+                // The results box gives each error as a percentage of the requested ratio.
+                Assert.Equal((double)results.TransmissionErrors[i] * 100 / Math.Abs(made), double.Parse(Regex.Match(lines[i], @"\(err=(.*)%\)").Groups[1].Value), 6);
                 // A/B x C/D, as the results box shows the train.
                 double wheels = Convert.ToDouble(results.Gear1[i]) / Convert.ToDouble(results.Pinion1[i]) * Convert.ToDouble(results.Gear2[i]) / Convert.ToDouble(results.Pinion2[i]);
                 double expected = arrangement == GearArrangement.SimpleCompound ? wheels
@@ -48,6 +53,31 @@ namespace CompoundGearCalculator.Tests
                 Assert.InRange(Math.Abs(trial - made), 0, 0.001 + 1e-12);
             }
             Assert.Matches(@"^\d+ solutions found\r\n", info);
+        }
+
+        static void AssertEachTrainOnce(ResultSet results)
+        {
+            // A train and the same train with its two driven wheels swapped are one solution.
+            var trains = Enumerable.Range(0, results.Length).Select(i => string.Join(",", new[] { results.Pinion1[i], results.Pinion2[i] }.Select(Convert.ToInt32).OrderBy(t => t))
+                + " x " + string.Join(",", new[] { results.Gear1[i], results.Gear2[i] }.Select(Convert.ToInt32).OrderBy(t => t)));
+            Assert.Equal(results.Length, trains.Distinct().Count());
+        }
+
+        [Theory]
+        [InlineData(1.1, true)]
+        [InlineData(0.9, false)]
+        public void EpicyclicRatiosWhoseToleranceReachesPastOneKeepToTheTolerance(double ratio, bool idler)
+        {
+            string info;
+            int count;
+            bool idlerRequired;
+            var results = Algorithm.Solve2Stage(ratio, false, 0.15, 10, 40, GearArrangement.EpicyclicA, new GearSet(), out info, out count, out idlerRequired);
+            Assert.Equal(idler, idlerRequired);
+            Assert.True(count > 0);
+            AssertEachTrainOnce(results);
+            for (int i = 0; i < count; i++)
+                Assert.InRange((double)results.TransmissionRatio[i], ratio - 0.15 - 1e-12, ratio + 0.15 + 1e-12);
+            Assert.Contains(0.0, results.TransmissionErrors.Cast<double>());
         }
 
         [Theory]
