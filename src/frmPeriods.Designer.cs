@@ -65,7 +65,7 @@ namespace CompoundGearCalculator
             this.dgPeriods.Size = new System.Drawing.Size(594, 281);
             this.dgPeriods.TabIndex = 0;
             this.dgPeriods.CellBeginEdit += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.dgPeriods_CellBeginEdit);
-            this.dgPeriods.RowsRemoved += new System.Windows.Forms.DataGridViewRowsRemovedEventHandler(this.dgPeriods_RowsRemoved);
+            this.dgPeriods.UserDeletingRow += new System.Windows.Forms.DataGridViewRowCancelEventHandler(this.dgPeriods_UserDeletingRow);
             // 
             // dlgSave
             // 

@@ -188,7 +188,7 @@ namespace CompoundGearCalculator
         /// </summary>
         private void InitialiseDataGrid()
         {
-            // The flag stops RowsRemoved from warning when Clear deletes row 0 on purpose.
+            // The flag keeps the delete warning quiet while the rows are rebuilt.
             initialising = true;
             dgPeriods.Rows.Clear();
             dgPeriods.Rows.Add(new string[] { "Input Drive", "365.256" });
@@ -249,14 +249,15 @@ namespace CompoundGearCalculator
         /// <summary>
         /// Warns the user if they try to delete the input drive row
         /// </summary>
-        private void dgPeriods_RowsRemoved(object sender, DataGridViewRowsRemovedEventArgs e)
+        private void dgPeriods_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         {
             if (initialising)
                 return;
 
-            if (e.RowIndex == 0)
+            if (e.Row.Index == 0)
             {
                 MessageBox.Show("The input drive row cannot be deleted");
+                e.Cancel = true;
             }
         }
 

@@ -93,11 +93,16 @@ namespace CompoundGearCalculator.Tests
         }
 
         [Fact]
-        public void DeletingTheInputRowWarns()
+        public void DeletingTheInputRowWarnsAndKeepsIt()
         {
             grid.Rows.Add("Venus", "224.701d");
-            Assert.Empty(Ui.Run(() => grid.Rows.RemoveAt(1)));
-            Assert.Equal(new[] { "The input drive row cannot be deleted" }, Ui.Run(() => grid.Rows.RemoveAt(0)));
+            // The grid asks before it deletes a row the user chose, as Windows raises it.
+            var input = new DataGridViewRowCancelEventArgs(grid.Rows[0]);
+            Assert.Equal(new[] { "The input drive row cannot be deleted" }, Ui.Run(() => Ui.Call(grid, "OnUserDeletingRow", input)));
+            Assert.True(input.Cancel);
+            var venus = new DataGridViewRowCancelEventArgs(grid.Rows[1]);
+            Assert.Empty(Ui.Run(() => Ui.Call(grid, "OnUserDeletingRow", venus)));
+            Assert.False(venus.Cancel);
         }
 
         [Fact]
