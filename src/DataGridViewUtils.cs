@@ -41,10 +41,9 @@ namespace CompoundGearCalculator {
 		/// <param name="Data">Datagridview</param>
 		/// <param name="FileName">File to save.</param>
 		public void SaveAsCSV(ref DataGridView Data, string FileName) {
-			// If Write throws, Close is never reached and the file stays open.
-			StreamWriter w = new StreamWriter(FileName);
-			w.Write(ConvertToCSV(ref Data));
-			w.Close();
+			using (StreamWriter w = new StreamWriter(FileName)) {
+				w.Write(ConvertToCSV(ref Data));
+			}
 		}
 
 	}

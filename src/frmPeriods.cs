@@ -50,10 +50,10 @@ namespace CompoundGearCalculator
             grpPresets.Visible = false;
 
             // create file reader
+            XmlTextReader xmlReader = null;
             try
             {
                 StreamReader reader = new StreamReader(Path.Combine(Application.StartupPath, "PeriodData.xml"));
-                XmlTextReader xmlReader = null;
                 xmlReader = new XmlTextReader(reader);
                 // With no resolver, external entities and DTDs referenced by the data file are not
                 // fetched.
@@ -120,6 +120,12 @@ namespace CompoundGearCalculator
                 // Any read or parse failure lands here. The grid keeps working, but no presets are
                 // offered.
                 MessageBox.Show("There was an error reading refernce period data from " + Path.Combine(Application.StartupPath, "PeriodData.xml") + "\r\n" + ex.Message);
+            }
+            finally
+            {
+                // Closing the xml reader closes the file under it.
+                if (xmlReader != null)
+                    xmlReader.Close();
             }
         }
 
