@@ -23,11 +23,6 @@ namespace CompoundGearCalculator
         private ArrayList PeriodSets;
 
         /// <summary>
-        /// True whilst the form is being created
-        /// </summary>
-        private bool initialising = true;
-       
-        /// <summary>
         /// Constructor - Creates form and populates standard data
         /// </summary>
         public frmPeriods()
@@ -194,11 +189,8 @@ namespace CompoundGearCalculator
         /// </summary>
         private void InitialiseDataGrid()
         {
-            // The flag keeps the delete warning quiet while the rows are rebuilt.
-            initialising = true;
             dgPeriods.Rows.Clear();
             dgPeriods.Rows.Add(new string[] { "Input Drive", "365.256" });
-            initialising = false;
         }
 
         /// <summary>
@@ -257,9 +249,6 @@ namespace CompoundGearCalculator
         /// </summary>
         private void dgPeriods_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         {
-            if (initialising)
-                return;
-
             if (e.Row.Index == 0)
             {
                 MessageBox.Show("The input drive row cannot be deleted");
