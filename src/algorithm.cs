@@ -55,12 +55,12 @@ namespace CompoundGearCalculator
             // 5000 given above.
             int.TryParse(Settings.Default.MaximumSolutions.ToString(), out maxSolutions);
 
-            ArrayList SimpleSolutionsQuality = new ArrayList();
-            ArrayList SimpleSolutionsDrivenTeeth = new ArrayList();
-            ArrayList SimpleSolutionsDrivingTeeth = new ArrayList();
-            ArrayList SimpleSolutionsStage1 = new ArrayList();
-            ArrayList ResultANDError = new ArrayList();
-            ArrayList ResultANDGearRatio = new ArrayList();
+            ArrayList SimpleSolutionsGear2 = new ArrayList();
+            ArrayList SimpleSolutionsPinion1 = new ArrayList();
+            ArrayList SimpleSolutionsPinion2 = new ArrayList();
+            ArrayList SimpleSolutionsGear1 = new ArrayList();
+            ArrayList SimpleSolutionsError = new ArrayList();
+            ArrayList SimpleSolutionsRatio = new ArrayList();
 
             // The sign is dropped here; direction comes only from reverseSense.
             transmissionRatio = Math.Abs(transmissionRatio);
@@ -181,7 +181,7 @@ namespace CompoundGearCalculator
                                     {
                                         // The cap is checked only here, so the outer loops still
                                         // run to the end after the limit is reached.
-                                        if (gearSet.Contains(l) && ResultANDGearRatio.Count < maxSolutions)
+                                        if (gearSet.Contains(l) && SimpleSolutionsRatio.Count < maxSolutions)
                                         {                                       
                                             int remainder;
                                             Math.DivRem(k, l, out remainder);
@@ -192,30 +192,30 @@ namespace CompoundGearCalculator
                                                 {
                                                     // The ratio is rechecked exactly, because the
                                                     // integer bounds on k are truncated.
-                                                    double GearRatio = ((double)(k) / (double)(i * j));
+                                                    double GearRatio = (double)k / (i * j);
 
                                                     if (GearRatio <= maxRatio && GearRatio >= minRatio)
                                                     {
                                                         // The two pairs are stored in whichever order makes
-                                                        // stage1/driven x quality/driving come out in the
+                                                        // gear1/pinion1 x gear2/pinion2 come out in the
                                                         // output sense.
                                                         if ((inputWheelsBiggerThanOutput && gearType != GearArrangement.EpicyclicB) || (gearType == GearArrangement.EpicyclicB && !inputWheelsBiggerThanOutput))
                                                         {
-                                                            SimpleSolutionsDrivenTeeth.Add(l);
-                                                            SimpleSolutionsDrivingTeeth.Add(m);
-                                                            SimpleSolutionsStage1.Add(i);
-                                                            SimpleSolutionsQuality.Add(j);
+                                                            SimpleSolutionsPinion1.Add(l);
+                                                            SimpleSolutionsPinion2.Add(m);
+                                                            SimpleSolutionsGear1.Add(i);
+                                                            SimpleSolutionsGear2.Add(j);
                                                         }
                                                         else
                                                         {
-                                                            SimpleSolutionsDrivenTeeth.Add(i);
-                                                            SimpleSolutionsDrivingTeeth.Add(j);
-                                                            SimpleSolutionsStage1.Add(l);
-                                                            SimpleSolutionsQuality.Add(m);
+                                                            SimpleSolutionsPinion1.Add(i);
+                                                            SimpleSolutionsPinion2.Add(j);
+                                                            SimpleSolutionsGear1.Add(l);
+                                                            SimpleSolutionsGear2.Add(m);
                                                         }
 
                                                         // For example, 30/60 x 20/40 gives 0.25.
-                                                        double outputGearRatio = (Convert.ToDouble(SimpleSolutionsStage1[SimpleSolutionsStage1.Count - 1]) / Convert.ToDouble(SimpleSolutionsDrivenTeeth[SimpleSolutionsDrivenTeeth.Count - 1]) * Convert.ToDouble(SimpleSolutionsQuality[SimpleSolutionsQuality.Count - 1]) / Convert.ToDouble(SimpleSolutionsDrivingTeeth[SimpleSolutionsDrivingTeeth.Count - 1]));
+                                                        double outputGearRatio = (Convert.ToDouble(SimpleSolutionsGear1[SimpleSolutionsGear1.Count - 1]) / Convert.ToDouble(SimpleSolutionsPinion1[SimpleSolutionsPinion1.Count - 1]) * Convert.ToDouble(SimpleSolutionsGear2[SimpleSolutionsGear2.Count - 1]) / Convert.ToDouble(SimpleSolutionsPinion2[SimpleSolutionsPinion2.Count - 1]));
 
 
                                                         double TrialRatio = outputGearRatio;
@@ -254,16 +254,16 @@ namespace CompoundGearCalculator
                                                                 break;
                                                         }
 
-                                                        ResultANDGearRatio.Add(TrialRatio);
+                                                        SimpleSolutionsRatio.Add(TrialRatio);
                                                         if (gearType != GearArrangement.EpicyclicB)
                                                         {
-                                                            ResultANDError.Add(Math.Abs(TrialRatio - transmissionRatio));
+                                                            SimpleSolutionsError.Add(Math.Abs(TrialRatio - transmissionRatio));
                                                         }
                                                         else
                                                         {
                                                             // transmissionRatio was inverted for B above, so its
                                                             // reciprocal restores the requested signed ratio.
-                                                            ResultANDError.Add(Math.Abs(TrialRatio - 1.0 / transmissionRatio));
+                                                            SimpleSolutionsError.Add(Math.Abs(TrialRatio - 1.0 / transmissionRatio));
                                                         }
                                                     }
                                                 }
@@ -277,7 +277,7 @@ namespace CompoundGearCalculator
                 }
             }
 
-            numSolutions = ResultANDGearRatio.Count;
+            numSolutions = SimpleSolutionsRatio.Count;
 
             StringBuilder resultString = new StringBuilder(numSolutions.ToString() + " solutions found\r\n");
             // An equal count means the cap stopped the search.
@@ -290,20 +290,20 @@ namespace CompoundGearCalculator
             }
 
             for (int t = 0; t < numSolutions; t++)
-                resultString.Append("Ratio=" + ResultANDGearRatio[t].ToString() + " (err=" + ((double)ResultANDError[t] * 100.0 / Math.Abs(gearType == GearArrangement.EpicyclicB ? 1.0 / transmissionRatio : transmissionRatio)).ToString() + "%) " + SimpleSolutionsStage1[t].ToString() + "/" + SimpleSolutionsDrivenTeeth[t].ToString() + " x " + SimpleSolutionsQuality[t].ToString() + "/" + SimpleSolutionsDrivingTeeth[t].ToString() + "\r\n");
+                resultString.Append("Ratio=" + SimpleSolutionsRatio[t].ToString() + " (err=" + ((double)SimpleSolutionsError[t] * 100.0 / Math.Abs(gearType == GearArrangement.EpicyclicB ? 1.0 / transmissionRatio : transmissionRatio)).ToString() + "%) " + SimpleSolutionsGear1[t].ToString() + "/" + SimpleSolutionsPinion1[t].ToString() + " x " + SimpleSolutionsGear2[t].ToString() + "/" + SimpleSolutionsPinion2[t].ToString() + "\r\n");
 
             resultInfo = resultString.ToString();
 
             // All the lists are parallel: index t in each one describes the same solution.
             return new ResultSet(
-                SimpleSolutionsDrivenTeeth,
-                SimpleSolutionsStage1,
-                SimpleSolutionsDrivingTeeth,
-                SimpleSolutionsQuality, 
+                SimpleSolutionsPinion1,
+                SimpleSolutionsGear1,
+                SimpleSolutionsPinion2,
+                SimpleSolutionsGear2, 
                 idlerRequired,
-                ResultANDGearRatio,
+                SimpleSolutionsRatio,
                 reverseSense,
-                ResultANDError);
+                SimpleSolutionsError);
 
 
         } // End of 2 stage
