@@ -126,26 +126,26 @@ namespace CompoundGearCalculator
 		private bool SetOutValuesFromRatio()
 		{
 			bool success, success1, success2;
-			double outTruth = 0;
+			double ratio = 0;
 
 			// This runs on every change to txtRatio. The ratio text is only read here and never
 			// rewritten, so typing is not disturbed.
-			Utils.ValidateDoubleString(txtRatio.Text, true, out outTruth, out success);
+			Utils.ValidateDoubleString(txtRatio.Text, true, out ratio, out success);
 			if (success)
 			{
-				double holder;
-				txtInOmega.Text = Utils.ValidateDoubleString(txtInOmega.Text, true, out holder, out success1);
-				double holder2;
-				txtInPeriod.Text = Utils.ValidateDoubleString(txtInPeriod.Text, true, out holder2, out success2);
+				double inOmega;
+				txtInOmega.Text = Utils.ValidateDoubleString(txtInOmega.Text, true, out inOmega, out success1);
+				double inPeriod;
+				txtInPeriod.Text = Utils.ValidateDoubleString(txtInPeriod.Text, true, out inPeriod, out success2);
 				if (success1)
 				{
 					// The ratio is output speed over input speed. Output speed is input speed
 					// times the ratio, and output period is input period divided by the ratio.
-					txtOutOmega.Text = (holder*outTruth).ToString(); 
+					txtOutOmega.Text = (inOmega*ratio).ToString(); 
 				}
 				if (success2)
 				{
-					txtOutPeriod.Text = (holder2/outTruth).ToString(); 
+					txtOutPeriod.Text = (inPeriod/ratio).ToString(); 
 				}
 				success = success && (success1 || success2);
 			}
@@ -523,11 +523,11 @@ namespace CompoundGearCalculator
 								}
 								// now copy any tagged over to new hashtable
 								newCommonGearSets = new Hashtable();
-								foreach(object quackers in commonGearSets.Keys)
+								foreach(object gearPairKey in commonGearSets.Keys)
 								{
-									if ((bool)commonGearSets[quackers])
+									if ((bool)commonGearSets[gearPairKey])
 									{
-										newCommonGearSets.Add(quackers, false);
+										newCommonGearSets.Add(gearPairKey, false);
 									}
 								}
 								commonGearSets = newCommonGearSets;
@@ -595,11 +595,11 @@ namespace CompoundGearCalculator
 							// ensure the 2nd pair is one of those sets.
 			
 							// add columns for first pick, min error second pick & max error
-							ArrayList A, B, C, D;
-							A = new ArrayList();
-							B = new ArrayList();
-							C = new ArrayList();
-							D = new ArrayList();
+							ArrayList FilteredPair1, FilteredPair2, FilteredRatios, FilteredErrors;
+							FilteredPair1 = new ArrayList();
+							FilteredPair2 = new ArrayList();
+							FilteredRatios = new ArrayList();
+							FilteredErrors = new ArrayList();
 
 							// The cleverness happens below where we try all possible combinations of 1st pair, and see how well we can meet all the criteria using 
 							// any combination of 2nd pair that meet the common gear set criteria
@@ -619,20 +619,20 @@ namespace CompoundGearCalculator
 								{
 									if (doAutomatic)
 									{
-										((ResultSet)fa.AllResults[i]).FilterInfo(key.ToString(),FilterType.Pair1,out A,out B,out C, out D);
+										((ResultSet)fa.AllResults[i]).FilterInfo(key.ToString(),FilterType.Pair1,out FilteredPair1,out FilteredPair2,out FilteredRatios, out FilteredErrors);
 										IdlerRequired = ((ResultSet)fa.AllResults[i]).IdlerRequired;
 										ReverseSense = ((ResultSet)fa.AllResults[i]).ReverseSense;
-										theResult = new ResultRow(A[0].ToString(),B[0].ToString(), IdlerRequired, Convert.ToDouble(C[0]), ReverseSense, Convert.ToDouble(D[0]));
+										theResult = new ResultRow(FilteredPair1[0].ToString(),FilteredPair2[0].ToString(), IdlerRequired, Convert.ToDouble(FilteredRatios[0]), ReverseSense, Convert.ToDouble(FilteredErrors[0]));
 										double MinError;
-										MinError = Convert.ToDouble(D[0]);
-										if (A.Count>1)
+										MinError = Convert.ToDouble(FilteredErrors[0]);
+										if (FilteredPair1.Count>1)
 										{
-											for (int j=1; j<A.Count; j++)
+											for (int j=1; j<FilteredPair1.Count; j++)
 											{
-												if (Convert.ToDouble(D[j])<MinError)
+												if (Convert.ToDouble(FilteredErrors[j])<MinError)
 												{
-													MinError = Convert.ToDouble(D[j]);
-													theResult = new ResultRow(A[j].ToString(),B[j].ToString(),IdlerRequired,Convert.ToDouble(C[j]),ReverseSense,Convert.ToDouble(D[j]));
+													MinError = Convert.ToDouble(FilteredErrors[j]);
+													theResult = new ResultRow(FilteredPair1[j].ToString(),FilteredPair2[j].ToString(),IdlerRequired,Convert.ToDouble(FilteredRatios[j]),ReverseSense,Convert.ToDouble(FilteredErrors[j]));
 												}
 											}
 										}
