@@ -31,7 +31,7 @@ namespace CompoundGearCalculator
 		}
 		private void InitializeComponent()
 		{
-			var _with1 = new DataGridViewCellStyle();
+			var cellStyle = new DataGridViewCellStyle();
 			this.data = new System.Windows.Forms.DataGridView();
 			this.btnClearFilter = new System.Windows.Forms.Button();
 			this.btnClearAllSets = new System.Windows.Forms.Button();
@@ -51,36 +51,36 @@ namespace CompoundGearCalculator
 			this.data.AllowUserToAddRows = false;
 			this.data.AllowUserToDeleteRows = false;
 			this.data.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-			_with1.Alignment = DataGridViewContentAlignment.MiddleLeft;
-			_with1.BackColor = System.Drawing.SystemColors.Control;
-			_with1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-			_with1.ForeColor = System.Drawing.SystemColors.WindowText;
-			_with1.SelectionBackColor = System.Drawing.SystemColors.Highlight;
-			_with1.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
-			_with1.WrapMode = DataGridViewTriState.True;
-			this.data.ColumnHeadersDefaultCellStyle = _with1;
+			cellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+			cellStyle.BackColor = System.Drawing.SystemColors.Control;
+			cellStyle.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
+			cellStyle.ForeColor = System.Drawing.SystemColors.WindowText;
+			cellStyle.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+			cellStyle.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+			cellStyle.WrapMode = DataGridViewTriState.True;
+			this.data.ColumnHeadersDefaultCellStyle = cellStyle;
 			this.data.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-			_with1 = new DataGridViewCellStyle();
-			_with1.Alignment = DataGridViewContentAlignment.MiddleLeft;
-			_with1.BackColor = System.Drawing.SystemColors.Window;
-			_with1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-			_with1.ForeColor = System.Drawing.SystemColors.ControlText;
-			_with1.SelectionBackColor = System.Drawing.SystemColors.Highlight;
-			_with1.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
-			_with1.WrapMode = DataGridViewTriState.False;
-			this.data.DefaultCellStyle = _with1;
+			cellStyle = new DataGridViewCellStyle();
+			cellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+			cellStyle.BackColor = System.Drawing.SystemColors.Window;
+			cellStyle.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
+			cellStyle.ForeColor = System.Drawing.SystemColors.ControlText;
+			cellStyle.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+			cellStyle.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+			cellStyle.WrapMode = DataGridViewTriState.False;
+			this.data.DefaultCellStyle = cellStyle;
 			this.data.Location = new System.Drawing.Point(9, 36);
 			this.data.Name = "data";
 			this.data.ReadOnly = true;
-			_with1 = new DataGridViewCellStyle();
-			_with1.Alignment = DataGridViewContentAlignment.MiddleLeft;
-			_with1.BackColor = System.Drawing.SystemColors.Control;
-			_with1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-			_with1.ForeColor = System.Drawing.SystemColors.WindowText;
-			_with1.SelectionBackColor = System.Drawing.SystemColors.Highlight;
-			_with1.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
-			_with1.WrapMode = DataGridViewTriState.True;
-			this.data.RowHeadersDefaultCellStyle = _with1;
+			cellStyle = new DataGridViewCellStyle();
+			cellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+			cellStyle.BackColor = System.Drawing.SystemColors.Control;
+			cellStyle.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
+			cellStyle.ForeColor = System.Drawing.SystemColors.WindowText;
+			cellStyle.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+			cellStyle.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+			cellStyle.WrapMode = DataGridViewTriState.True;
+			this.data.RowHeadersDefaultCellStyle = cellStyle;
 			this.data.Size = new System.Drawing.Size(646, 500);
 			this.data.TabIndex = 0;
 			this.data.CellDoubleClick += data_CellDoubleClick;
@@ -237,7 +237,7 @@ namespace CompoundGearCalculator
 		public bool AutoPickIf1Row()
 		{
 			bool Result = false;
-			if (data.RowCount == 1 & PickIndex > -1) {
+			if (data.RowCount == 1 && PickIndex > -1) {
 				// select one row for returning
 				DataGridViewRow myrow = data.Rows[0];
 				// In pick mode the first four columns belong to the picked set. The idler and
@@ -258,15 +258,15 @@ namespace CompoundGearCalculator
 			// add a filter so that we only see the sets that match the criteria entered
 			// get the column data that matches the filter of every saved result
 			// add that data in a horizontal way for each results set
-			ArrayList Afilt;
-			ArrayList Bfilt;
-			ArrayList Raltfilt;
-			ArrayList Merrfilt;
+			ArrayList Pair1Filt;
+			ArrayList Pair2Filt;
+			ArrayList RatioFilt;
+			ArrayList ErrorFilt;
 
 			ArrayList[] ResultSets;
 			ArrayList ResultsWithFilter = new ArrayList();
 			string ResultsSetStr;
-			int origResultSize = 0;
+			int rowCount = 0;
 			lastFilterType = fType;
 			lastFilter = Filter;
 
@@ -278,20 +278,20 @@ namespace CompoundGearCalculator
 			}
 			// The set count is the column count divided by four. Outside pick mode every stored
 			// set gets four columns; in pick mode only the picked set is shown.
-			for (int Set = 0; Set <= data.ColumnCount / 4 - 1; Set++) {
+			for (int Set = 0; Set < data.ColumnCount / 4; Set++) {
 				int RealSet;
 				if (PickIndex == -1) {
 					RealSet = Set;
 				} else {
 					RealSet = PickIndex;
 				}
-				((ResultSet)this.allResults[RealSet]).FilterInfo(Filter, fType, out Afilt, out Bfilt, out Raltfilt, out Merrfilt);
+				((ResultSet)this.allResults[RealSet]).FilterInfo(Filter, fType, out Pair1Filt, out Pair2Filt, out RatioFilt, out ErrorFilt);
 
-				ResultSets = new ArrayList[] { Afilt, Bfilt, Raltfilt, Merrfilt };
+				ResultSets = new ArrayList[] { Pair1Filt, Pair2Filt, RatioFilt, ErrorFilt };
 				ResultsWithFilter.Add(ResultSets);
 				// The grid gets as many rows as the longest filtered set. For example, sets with 5
 				// and 3 matches give 5 rows.
-				origResultSize = System.Math.Max(origResultSize, ResultSets[1].Count);
+				rowCount = System.Math.Max(rowCount, ResultSets[1].Count);
 
 				ResultsSetStr = "Set " + RealSet.ToString() + " ";
 				this.data.Columns[4 * Set].Name = ResultsSetStr + "A";
@@ -305,9 +305,9 @@ namespace CompoundGearCalculator
 				this.data.Columns[4 * Set + 2].ValueType = typeof(double);
 				this.data.Columns[4 * Set + 3].ValueType = typeof(double);
 			}
-			for (int Row = 0; Row <= origResultSize - 1; Row++) {
+			for (int Row = 0; Row < rowCount; Row++) {
 				object[] NewRow = new object[4 * allResults.Count];
-				for (int Set = 0; Set <= data.ColumnCount / 4 - 1; Set++) {
+				for (int Set = 0; Set < data.ColumnCount / 4; Set++) {
 					if (((ArrayList[])ResultsWithFilter[Set])[0].Count > Row) {
 						NewRow[Set * 4] = ((ArrayList[])ResultsWithFilter[Set])[0][Row].ToString();
 						NewRow[Set * 4 + 1] = ((ArrayList[])ResultsWithFilter[Set])[1][Row].ToString();
@@ -339,17 +339,17 @@ namespace CompoundGearCalculator
 				int Val = e.ColumnIndex - Set * 4;
 				if (Val >= 0) {
 
-					var arr = new FilterType[] {
+					var columnFilterTypes = new FilterType[] {
 						FilterType.Pair1,
 						FilterType.Pair2,
-						default(FilterType),
+						FilterType.None,
 						FilterType.MaxTransmissionError
 					};
 
-					var fType = arr[Val];
-					// Only A, B and Err can filter. The R slot holds the default value, so a
+					var fType = columnFilterTypes[Val];
+					// Only A, B and Err can filter. The R slot holds None, so a
 					// double-click there does nothing.
-					if (fType != default(FilterType)) {
+					if (fType != FilterType.None) {
 						// The filter value is the clicked cell's text and is applied to every
 						// shown set.
 						this.UpdateGrid(data.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString(), fType);
