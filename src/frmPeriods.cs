@@ -165,18 +165,18 @@ namespace CompoundGearCalculator
 
             PeriodUtils pu = new PeriodUtils();
 
-            PeriodUnit unusedPB;
+            PeriodUnit targetUnit;
 
             // The offset of 1 skips the input drive row.
             DataGridViewRow Row = dgPeriods.Rows[TargetIndex + 1];
 
             // get target in days
-            double target = pu.ConvertPeriod(dgPeriods.Rows[TargetIndex + 1].Cells[1].Value.ToString(), out unusedPB);
+            double target = pu.ConvertPeriod(dgPeriods.Rows[TargetIndex + 1].Cells[1].Value.ToString(), out targetUnit);
             
-            // calc period and percentage stage gearing eeror
-            double cp = ReferencePeriod / Result.TransmissionRatio * (Result.ReverseSense ? -1.0 : 1.0);
-            Row.Cells["CalculatedPeriod"].Value = pu.FormatPeriod(cp, unusedPB);
-            Row.Cells["PCError"].Value = (100.0 * (cp - target) / target).ToString();
+            // calc period and percentage stage gearing error
+            double calculatedPeriod = ReferencePeriod / Result.TransmissionRatio * (Result.ReverseSense ? -1.0 : 1.0);
+            Row.Cells["CalculatedPeriod"].Value = pu.FormatPeriod(calculatedPeriod, targetUnit);
+            Row.Cells["PCError"].Value = (100.0 * (calculatedPeriod - target) / target).ToString();
 
             Row.Cells["GearSpec"].Value = Result.Pair1 + " x " + Result.Pair2;
             Row.Cells["Idler"].Value = Result.Idler;
