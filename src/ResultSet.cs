@@ -49,7 +49,7 @@ namespace CompoundGearCalculator {
 		}
 
 		/// <summary>
-		/// Lint of 2nd pinion teeth.
+		/// List of 2nd pinion teeth.
 		/// </summary>
 		public ArrayList Pinion2 {
 			get { return pinion2; }
@@ -217,7 +217,7 @@ namespace CompoundGearCalculator {
 					Convert.ToDouble(tmpTR[Index]),
 					reverse,
 					Convert.ToDouble(tmpTE[Index])
-					); ;
+					);
 			}
 		}
 
