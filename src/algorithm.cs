@@ -111,18 +111,19 @@ namespace CompoundGearCalculator
                     // wheel ratio of 2 and needs an idler, 0.25 gives 0.75, and a reversed 2 (that
                     // is, -2) gives 3.
                     // A tolerance that reaches past 1 is cut at the smallest wheel ratio the teeth allow.
+                    double minWheelRatio = (double)(minTeeth * minTeeth) / (maxTeeth * maxTeeth);
                     idlerRequired = transmissionRatio > 1;
                     if (idlerRequired)
                     {
                         targetRatio = transmissionRatio - 1.0;
-                        minRatio = Math.Max((double)(minTeeth * minTeeth) / (maxTeeth * maxTeeth), minRatioBorder - 1.0);
+                        minRatio = Math.Max(minWheelRatio, minRatioBorder - 1.0);
                         maxRatio = maxRatioBorder - 1.0;
                     }
                     else
                     {
                         targetRatio = 1.0 - transmissionRatio;
                         minRatio = 1.0 - minRatioBorder;
-                        maxRatio = Math.Max((double)(minTeeth * minTeeth) / (maxTeeth * maxTeeth), 1.0 - maxRatioBorder);
+                        maxRatio = Math.Max(minWheelRatio, 1.0 - maxRatioBorder);
                     }
                     break;
 
